@@ -3,9 +3,7 @@ namespace EvvaLor.Workflow.FullDemo
 {
     using System.Activities;
     using System.Activities.XamlIntegration;
-    using System.Activities.Expressions;
     using System.Activities.Statements;
-    using System.Activities.Validation;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
