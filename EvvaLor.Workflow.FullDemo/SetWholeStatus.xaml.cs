@@ -484,8 +484,8 @@ namespace EvvaLor.Workflow.FullDemo
             string resourceName = FindResource();
             System.IO.Stream stream = typeof(SetWholeStatus).Assembly.GetManifestResourceStream(resourceName);
             System.Xml.XmlReader reader = null;
-            System.Xaml.XamlReader readerAlt = null;
-            System.Xaml.XamlObjectWriter writerAlt = null;
+            System.Xaml.XamlReader xamlReader = null;
+            System.Xaml.XamlObjectWriter xamlWriter = null;
             try
             {
                 System.Xaml.XamlSchemaContext schemaContext = XamlStaticHelperNamespace._XamlStaticHelper.SchemaContext;
@@ -493,12 +493,12 @@ namespace EvvaLor.Workflow.FullDemo
                 System.Xaml.XamlXmlReaderSettings _XamlReaderSettings = new System.Xaml.XamlXmlReaderSettings();
                 _XamlReaderSettings.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                 _XamlReaderSettings.AllowProtectedMembersOnRoot = true;
-                readerAlt = new System.Xaml.XamlXmlReader(reader, schemaContext, _XamlReaderSettings);
+                xamlReader = new System.Xaml.XamlXmlReader(reader, schemaContext, _XamlReaderSettings);
                 System.Xaml.XamlObjectWriterSettings _XamlObjectWriterSettings = new System.Xaml.XamlObjectWriterSettings();
                 _XamlObjectWriterSettings.RootObjectInstance = this;
                 _XamlObjectWriterSettings.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(SetWholeStatus));
-                writerAlt = new System.Xaml.XamlObjectWriter(schemaContext, _XamlObjectWriterSettings);
-                System.Xaml.XamlServices.Transform(readerAlt, writerAlt);
+                xamlWriter = new System.Xaml.XamlObjectWriter(schemaContext, _XamlObjectWriterSettings);
+                System.Xaml.XamlServices.Transform(xamlReader, xamlWriter);
             }
             finally
             {
@@ -506,13 +506,13 @@ namespace EvvaLor.Workflow.FullDemo
                 {
                     ((System.IDisposable)(reader)).Dispose();
                 }
-                if ((readerAlt != null))
+                if ((xamlReader != null))
                 {
-                    ((System.IDisposable)(readerAlt)).Dispose();
+                    ((System.IDisposable)(xamlReader)).Dispose();
                 }
-                if ((writerAlt != null))
+                if ((xamlWriter != null))
                 {
-                    ((System.IDisposable)(writerAlt)).Dispose();
+                    ((System.IDisposable)(xamlWriter)).Dispose();
                 }
             }
         }
